@@ -20,7 +20,7 @@ public class timer : MonoBehaviour {
 	void Update () {
 		//Decrementamos el tiempo
 		image.fillAmount -= (1f / 30) * Time.deltaTime;
-		if ((image.fillAmount <= 0f)) {
+		if (image.fillAmount <= 0f) {
 			//Si se ha acabado el tiempo, muere el personaje
 			anim.SetBool("death", true);
 		}
